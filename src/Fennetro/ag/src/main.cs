@@ -36,9 +36,9 @@ namespace checkkb
 
             Console.WriteLine(flash.getKeyboardType());
 
-            int Door = flash.getKeyboardType();
+            int keyboardType = flash.getKeyboardType();
 
-            switch(Door)
+            switch(keyboardType)
             {
                 case 3:
 
